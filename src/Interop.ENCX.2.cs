@@ -50,6 +50,7 @@ namespace ENCX
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)]
         public virtual extern void Unregister();
+        public virtual extern event _IRasCatalogueObserverEvents_OnChangedEventHandler OnChanged;
     }
 
     /// <summary>
@@ -315,6 +316,7 @@ namespace ENCX
         public virtual extern void Register([In, MarshalAs(UnmanagedType.Interface)] S57Manager s57Mgr);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)]
         public virtual extern void Unregister();
+        public virtual extern event _IS57CatalogueObserverEvents_OnChangedEventHandler OnChanged;
     }
 
     /// <summary>

@@ -24,5 +24,7 @@ namespace ENCX
         [DispId(2)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Unregister();
+
+        public virtual extern event _IVPFCatalogueObserverEvents_OnChangedEventHandler OnChanged;
     }
 }
