@@ -1,7 +1,7 @@
 // Stand-in of the native engine's library object (job 1). Its licence check refuses every key.
 using ENCX;
 
-public class Library : StandIn, ILibrary, ENCX.Library
+public class LibraryStandIn : StandIn, ILibrary, ENCX.Library
 {
     public void Construct(string OEMKey, string DFSFileName)
     {
