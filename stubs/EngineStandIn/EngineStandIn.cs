@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -14,39 +15,15 @@ public static class EngineStandIn
     /// <summary>Engine notifications, queued when a change happens and delivered by DoIdle.</summary>
     internal static readonly Queue<Action> Notifications = new Queue<Action>();
 
-    /// <summary>Maps every class of the ENCX namespace to its stand-in, as the COM registry would.</summary>
+    /// <summary>Maps every class XClass of the ENCX namespace to its stand-in XStandIn, as the COM registry would.</summary>
     public static void Register()
     {
         var table = (Hashtable)typeof(ExtensibleClassFactory).GetField("hashtable", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        var classes = new Dictionary<Type, Func<object>>
+        foreach (var type in typeof(ENCX.LibraryClass).Assembly.GetTypes().Where(t => t.IsClass && t.IsImport))
         {
-            { typeof(ENCX.LibraryClass), () => new LibraryStandIn() },
-            { typeof(ENCX.S57ManagerClass), () => new S57ManagerStandIn() },
-            { typeof(ENCX.S57ManagerInitialisationDataClass), () => new S57ManagerInitialisationDataStandIn() },
-            { typeof(ENCX.S57CellIdentifierClass), () => new S57CellIdentifierStandIn() },
-            { typeof(ENCX.S57CellIdentifiersClass), () => new S57CellIdentifiersStandIn() },
-            { typeof(ENCX.S57ProductAndUsageClass), () => new S57ProductAndUsageStandIn() },
-            { typeof(ENCX.S57ProductAndUsagesClass), () => new S57ProductAndUsagesStandIn() },
-            { typeof(ENCX.S57ObjectClassClass), () => new S57ObjectClassStandIn() },
-            { typeof(ENCX.S57ObjectClassCollectionClass), () => new S57ObjectClassCollectionStandIn() },
-            { typeof(ENCX.S57AttributeClass), () => new S57AttributeStandIn() },
-            { typeof(ENCX.S57AttributeValuesClass), () => new S57AttributeValuesStandIn() },
-            { typeof(ENCX.S57CatalogueObserverClass), () => new S57CatalogueObserverStandIn() },
-            { typeof(ENCX.RouteCheckClass), () => new RouteCheckStandIn() },
-            { typeof(ENCX.HTMLGeneratorClass), () => new HTMLGeneratorStandIn() },
-            { typeof(ENCX.S57DrawClass), () => new S57DrawStandIn() },
-            { typeof(ENCX.GeoPointClass), () => new GeoPointStandIn() },
-            { typeof(ENCX.GeoPointsClass), () => new GeoPointsStandIn() },
-            { typeof(ENCX.GeoRectClass), () => new GeoRectStandIn() },
-            { typeof(ENCX.GeoLineClass), () => new GeoLineStandIn() },
-            { typeof(ENCX.GeoAreaClass), () => new GeoAreaStandIn() },
-            { typeof(ENCX.PixelPointClass), () => new PixelPointStandIn() },
-            { typeof(ENCX.PixelRectClass), () => new PixelRectStandIn() },
-            { typeof(ENCX.PolyLinesClass), () => new PolyLinesStandIn() },
-            { typeof(ENCX.PolyAreasClass), () => new PolyAreasStandIn() },
-        };
-        foreach (var c in classes)
-            table[c.Key] = (ObjectCreationDelegate)(aggregator => Marshal.GetIUnknownForObject(c.Value()));
+            var standIn = typeof(EngineStandIn).Assembly.GetType(type.Name.Substring(0, type.Name.Length - "Class".Length) + "StandIn", true);
+            table[type] = (ObjectCreationDelegate)(aggregator => Marshal.GetIUnknownForObject(Activator.CreateInstance(standIn)));
+        }
     }
 
     internal static Exception Fail(string message, int hresult = E_FAIL) { return new COMException(message, hresult); }
@@ -56,6 +33,15 @@ public static class EngineStandIn
         if (argument == null)
             throw Fail(name + " is null", E_POINTER);
         return argument;
+    }
+
+    /// <summary>
+    /// The stand-in object behind an argument: COM hands it on as it is, but a caller that holds a
+    /// returned stand-in itself passes the wrapper of a created object.
+    /// </summary>
+    internal static T As<T>(object argument, string name) where T : class
+    {
+        return (T)(Marshal.IsComObject(Need(argument, name)) ? Marshal.GetObjectForIUnknown(Marshal.GetIUnknownForObject(argument)) : argument);
     }
 }
 
@@ -75,7 +61,7 @@ public class ListStandIn<T> : StandIn, IEnumerable where T : class
 
     public IEnumerator GetEnumerator() { return Items.GetEnumerator(); }
 
-    public void Add(T item) { Items.Add(EngineStandIn.Need(item, "item")); }
+    public void Add(T item) { Items.Add(EngineStandIn.As<T>(item, "item")); }
 
     public void Remove(int nIndex)
     {

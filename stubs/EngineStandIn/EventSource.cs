@@ -43,17 +43,29 @@ public abstract class EventSource : StandIn, IConnectionPointContainer, IConnect
     public void EnumConnections(out IEnumConnections ppEnum) { throw EngineStandIn.Fail("Not supported by the stand-in"); }
 }
 
-/// <summary>A catalogue observer: tells its subscribers when the registered catalogue changes.</summary>
-public abstract class CatalogueObserver : EventSource
+/// <summary>An engine object whose changes its registered observers are told of, through DoIdle.</summary>
+public abstract class Observed : StandIn
 {
-    private Catalogue registered;
+    internal readonly List<Observer> Observers = new List<Observer>();
 
-    protected CatalogueObserver(Type sourceInterface) : base(sourceInterface) { }
+    protected void Changed()
+    {
+        foreach (var observer in Observers)
+            EngineStandIn.Notifications.Enqueue(observer.Changed);
+    }
+}
 
-    protected void Watch(object catalogue)
+/// <summary>An observer: tells its subscribers when the object it is registered with changes.</summary>
+public abstract class Observer : EventSource
+{
+    private Observed registered;
+
+    protected Observer(Type sourceInterface) : base(sourceInterface) { }
+
+    protected void Watch(object observed)
     {
         Unregister();
-        registered = (Catalogue)EngineStandIn.Need(catalogue, "manager");
+        registered = EngineStandIn.As<Observed>(observed, "observed object");
         registered.Observers.Add(this);
     }
 
@@ -68,9 +80,8 @@ public abstract class CatalogueObserver : EventSource
 }
 
 /// <summary>A manager's catalogue: a real folder on disk, reread on open and after an install.</summary>
-public abstract class Catalogue : StandIn
+public abstract class Catalogue : Observed
 {
-    internal readonly List<CatalogueObserver> Observers = new List<CatalogueObserver>();
     private bool open;
     private string folder;
 
@@ -102,12 +113,6 @@ public abstract class Catalogue : StandIn
         folder = null;
         Read(null);
         Changed();
-    }
-
-    private void Changed()
-    {
-        foreach (var observer in Observers)
-            EngineStandIn.Notifications.Enqueue(observer.Changed);
     }
 
     public bool IsValidFolder(string sPath) { return File.Exists(Path.Combine(sPath, Marker)); }

@@ -50,7 +50,7 @@ public class S57ManagerStandIn : Catalogue, S57Manager
     public S57CellIdentifiers Cells(S57ProductAndUsages ProductAndUsages, GeoRect cr)
     {
         CheckOpen();
-        var products = ((S57ProductAndUsagesStandIn)EngineStandIn.Need(ProductAndUsages, "filter")).Items.Cast<S57ProductAndUsageStandIn>().Select(u => u.Product).ToList();
+        var products = (EngineStandIn.As<S57ProductAndUsagesStandIn>(ProductAndUsages, "filter")).Items.Cast<S57ProductAndUsageStandIn>().Select(u => u.Product).ToList();
         var cells = new S57CellIdentifiersStandIn();
         cells.Items.AddRange(Cells_.Where(c => products.Contains(c.Product)));
         return cells;
@@ -59,7 +59,7 @@ public class S57ManagerStandIn : Catalogue, S57Manager
     public S57CellInfo CellInfo(S57CellIdentifier piCellID)
     {
         CheckOpen();
-        var id = (S57CellIdentifierStandIn)EngineStandIn.Need(piCellID, "cell identifier");
+        var id = EngineStandIn.As<S57CellIdentifierStandIn>(piCellID, "cell identifier");
         var cell = Cells_.FirstOrDefault(c => c.Product == id.Product && c.CellName == id.CellName);
         if (cell == null)
             throw EngineStandIn.Fail("No cell " + id.CellName + " in the catalogue");
@@ -88,7 +88,7 @@ public class S57ManagerStandIn : Catalogue, S57Manager
 
     public S57FeatureSounding FeatureInfoSounding(S57FeatureIdentifier pifid) { return Feature<S57FeatureSounding>(pifid); }
 
-    public string UserPermit() { throw EngineStandIn.Fail("No dongle"); }
+    public string UserPermit() { return DongleStandIn.Device.UserPermit(); }
 
     public bool IsValidSencFolder(string sPath) { return IsValidFolder(sPath); }
 
@@ -182,7 +182,7 @@ public class S57AttributeStandIn : StandIn, S57Attribute
 
 public class S57AttributeValuesStandIn : ListStandIn<object>, S57AttributeValues { }
 
-public class S57CatalogueObserverStandIn : CatalogueObserver, IS57CatalogueObserver
+public class S57CatalogueObserverStandIn : Observer, IS57CatalogueObserver
 {
     public S57CatalogueObserverStandIn() : base(typeof(_IS57CatalogueObserverEvents)) { }
 
@@ -196,8 +196,8 @@ public class RouteCheckStandIn : StandIn, RouteCheck
 {
     public string Check(GeoPoints GeoPoints, GeoLineType LineType, double SafetyContourMetres, double safetyDistanceMetres, S57Manager manager)
     {
-        ((S57ManagerStandIn)EngineStandIn.Need(manager, "manager")).CheckOpen();
-        var points = ((GeoPointsStandIn)EngineStandIn.Need(GeoPoints, "route")).Items.Cast<GeoPointStandIn>().ToList();
+        (EngineStandIn.As<S57ManagerStandIn>(manager, "manager")).CheckOpen();
+        var points = (EngineStandIn.As<GeoPointsStandIn>(GeoPoints, "route")).Items.Cast<GeoPointStandIn>().ToList();
         if (points.Count < 2)
             throw EngineStandIn.Fail("A route needs two points or more", EngineStandIn.E_INVALIDARG);
         if (SafetyContourMetres < 0 || safetyDistanceMetres < 0)
@@ -214,7 +214,7 @@ public class HTMLGeneratorStandIn : StandIn, HTMLGenerator
     public void S57PropertiesAtPoint(S57Draw S57Draw, PixelPoint pixelPt)
     {
         EngineStandIn.Need(pixelPt, "pixel point");
-        features = new List<string>(((S57DrawStandIn)EngineStandIn.Need(S57Draw, "draw")).Features);
+        features = new List<string>((EngineStandIn.As<S57DrawStandIn>(S57Draw, "draw")).Features);
     }
 
     public HTMLAction ProcessEvent(string sEvent)
