@@ -96,20 +96,12 @@ public class RasterTests
     [Fact]
     public void RasterObserverHearsChangesUntilUnregistered()
     {
-        var library = new LibraryClass();
-        library.DoIdle();
         var manager = new RasManager();
         var observer = new RasCatalogueObserverClass();
-        var heard = 0;
-        new _IRasCatalogueObserverEvents_EventProvider(observer).OnChanged += () => heard++;
-        observer.Register(manager);
-        manager.OpenRasFolder(library, RasFolder());
-        Assert.True(library.DoIdle());
-        Assert.Equal(1, heard);
-        observer.Unregister();
-        manager.RunInstallApplicationBSB(S57Tests.Script("true"));
-        Assert.False(library.DoIdle());
-        Assert.Equal(1, heard);
+        S57Tests.ObserverHearsChangesUntilUnregistered(
+            heard => new _IRasCatalogueObserverEvents_EventProvider(observer).OnChanged += () => heard(),
+            library => { observer.Register(manager); manager.OpenRasFolder(library, RasFolder()); },
+            library => { observer.Unregister(); manager.RunInstallApplicationBSB(S57Tests.Script("true")); });
     }
 
     [Fact]

@@ -164,24 +164,31 @@ public class S57Tests
         Assert.Throws<ArgumentException>(() => collection.Remove(0));
     }
 
-    [Fact]
-    public void CatalogueObserverHearsChangesUntilUnregistered()
+    /// <summary>An observer hears a change through DoIdle, and none once it is unregistered.</summary>
+    internal static void ObserverHearsChangesUntilUnregistered(Action<Action> subscribe, Action<Library> registerAndChange, Action<Library> unregisterAndChange)
     {
         var library = new LibraryClass();
         library.DoIdle();
-        var manager = new S57Manager();
-        var observer = new S57CatalogueObserverClass();
         var heard = 0;
-        new _IS57CatalogueObserverEvents_EventProvider(observer).OnChanged += () => heard++;
-        observer.Register(manager);
-        manager.OpenSenc(library, SencFolder());
+        subscribe(() => heard++);
+        registerAndChange(library);
         Assert.Equal(0, heard);
         Assert.True(library.DoIdle());
         Assert.Equal(1, heard);
-        observer.Unregister();
-        manager.CloseSenc();
+        unregisterAndChange(library);
         Assert.False(library.DoIdle());
         Assert.Equal(1, heard);
+    }
+
+    [Fact]
+    public void CatalogueObserverHearsChangesUntilUnregistered()
+    {
+        var manager = new S57Manager();
+        var observer = new S57CatalogueObserverClass();
+        ObserverHearsChangesUntilUnregistered(
+            heard => new _IS57CatalogueObserverEvents_EventProvider(observer).OnChanged += () => heard(),
+            library => { observer.Register(manager); manager.OpenSenc(library, SencFolder()); },
+            library => { observer.Unregister(); manager.CloseSenc(); });
     }
 
     [Fact]

@@ -44,21 +44,12 @@ public class VpfAndDongleTests
     [Fact]
     public void VpfObserverHearsChangesUntilUnregistered()
     {
-        var library = new LibraryClass();
-        library.DoIdle();
         var manager = new VPFManager();
         var observer = new VPFCatalogueObserverClass();
-        var heard = 0;
-        new _IVPFCatalogueObserverEvents_EventProvider(observer).OnChanged += () => heard++;
-        observer.Register(manager);
-        manager.OpenVenc(library, VpfFolder());
-        manager.CloseVenc();
-        Assert.True(library.DoIdle());
-        Assert.Equal(2, heard);
-        observer.Unregister();
-        manager.OpenVenc(library, VpfFolder());
-        Assert.False(library.DoIdle());
-        Assert.Equal(2, heard);
+        S57Tests.ObserverHearsChangesUntilUnregistered(
+            heard => new _IVPFCatalogueObserverEvents_EventProvider(observer).OnChanged += () => heard(),
+            library => { observer.Register(manager); manager.OpenVenc(library, VpfFolder()); },
+            library => { observer.Unregister(); manager.CloseVenc(); });
     }
 
     [Fact]
