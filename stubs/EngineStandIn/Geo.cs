@@ -102,7 +102,7 @@ public class GeoLineStandIn : StandIn, GeoLine
     public void CreateFromBearingAndLength(GeoLineType LineType, GeoPoint start, double bearing, double lengthInMeters)
     {
         Type = LineType;
-        Point1 = (GeoPointStandIn)(EngineStandIn.As<GeoPointStandIn>(start, "start")).Copy();
+        Point1 = (GeoPointStandIn)EngineStandIn.As<GeoPointStandIn>(start, "start").Copy();
         Point2 = Geodesy.Destination(LineType, Point1, bearing, lengthInMeters);
     }
 }

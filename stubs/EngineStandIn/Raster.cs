@@ -220,7 +220,7 @@ public class RasDrawStandIn : StandIn, RasDraw
 
     public void OpenChart(RasManager RasManager, string ChartIdentifier)
     {
-        var opened = (EngineStandIn.As<RasManagerStandIn>(RasManager, "manager")).Chart(ChartIdentifier);
+        var opened = EngineStandIn.As<RasManagerStandIn>(RasManager, "manager").Chart(ChartIdentifier);
         manager = (RasManagerStandIn)RasManager;
         chart = opened;
         originLat = (chart.Bounds.Min(b => b[0]) + chart.Bounds.Max(b => b[0])) / 2;
@@ -229,7 +229,7 @@ public class RasDrawStandIn : StandIn, RasDraw
 
     public void OpenAtPositionOnPanel(RasManager RasManager, RasChartPanelIdentifier chartAndPanel, GeoPoint geoPt)
     {
-        var opened = (EngineStandIn.As<RasManagerStandIn>(RasManager, "manager")).Chart(chartAndPanel);
+        var opened = EngineStandIn.As<RasManagerStandIn>(RasManager, "manager").Chart(chartAndPanel);
         var point = EngineStandIn.As<GeoPointStandIn>(geoPt, "position");
         if (!opened.Contains(point.Lat, point.Lon))
             throw EngineStandIn.Fail("The position is outside the panel");
@@ -260,7 +260,7 @@ public class RasDrawStandIn : StandIn, RasDraw
     {
         View();
         var notes = new RasPanelNotesStandIn();
-        notes.Items.AddRange(manager.Chart((EngineStandIn.As<RasPanelIdentifierStandIn>(panelid, "panel")).Chart).Notes);
+        notes.Items.AddRange(manager.Chart(EngineStandIn.As<RasPanelIdentifierStandIn>(panelid, "panel").Chart).Notes);
         return notes;
     }
 

@@ -9,18 +9,18 @@ using ENCX;
 
 public class S57ManagerStandIn : Catalogue, S57Manager
 {
-    internal readonly List<S57CellIdentifierStandIn> Cells_ = new List<S57CellIdentifierStandIn>();
+    private readonly List<S57CellIdentifierStandIn> cells = new List<S57CellIdentifierStandIn>();
     private string wvs;
 
     protected override string Marker { get { return ".senc"; } }
 
     protected override void Read(string openFolder)
     {
-        Cells_.Clear();
+        cells.Clear();
         if (openFolder != null)
-            Cells_.AddRange(Directory.GetFiles(openFolder, "*.000").Select(f => new S57CellIdentifierStandIn(S57Product.PD_ENC, f)));
+            cells.AddRange(Directory.GetFiles(openFolder, "*.000").Select(f => new S57CellIdentifierStandIn(S57Product.PD_ENC, f)));
         if (openFolder != null && wvs != null)
-            Cells_.AddRange((Directory.Exists(wvs) ? Directory.GetFiles(wvs) : new[] { wvs }).Select(f => new S57CellIdentifierStandIn(S57Product.PD_WVS, f)));
+            cells.AddRange((Directory.Exists(wvs) ? Directory.GetFiles(wvs) : new[] { wvs }).Select(f => new S57CellIdentifierStandIn(S57Product.PD_WVS, f)));
     }
 
     public void OpenSenc(ENCX.Library EncXLibrary, string sSencFolder)
@@ -50,17 +50,17 @@ public class S57ManagerStandIn : Catalogue, S57Manager
     public S57CellIdentifiers Cells(S57ProductAndUsages ProductAndUsages, GeoRect cr)
     {
         CheckOpen();
-        var products = (EngineStandIn.As<S57ProductAndUsagesStandIn>(ProductAndUsages, "filter")).Items.Cast<S57ProductAndUsageStandIn>().Select(u => u.Product).ToList();
-        var cells = new S57CellIdentifiersStandIn();
-        cells.Items.AddRange(Cells_.Where(c => products.Contains(c.Product)));
-        return cells;
+        var products = EngineStandIn.As<S57ProductAndUsagesStandIn>(ProductAndUsages, "filter").Items.Cast<S57ProductAndUsageStandIn>().Select(u => u.Product).ToList();
+        var found = new S57CellIdentifiersStandIn();
+        found.Items.AddRange(cells.Where(c => products.Contains(c.Product)));
+        return found;
     }
 
     public S57CellInfo CellInfo(S57CellIdentifier piCellID)
     {
         CheckOpen();
         var id = EngineStandIn.As<S57CellIdentifierStandIn>(piCellID, "cell identifier");
-        var cell = Cells_.FirstOrDefault(c => c.Product == id.Product && c.CellName == id.CellName);
+        var cell = cells.FirstOrDefault(c => c.Product == id.Product && c.CellName == id.CellName);
         if (cell == null)
             throw EngineStandIn.Fail("No cell " + id.CellName + " in the catalogue");
         return new S57CellInfoStandIn { Cell = cell };
@@ -196,8 +196,8 @@ public class RouteCheckStandIn : StandIn, RouteCheck
 {
     public string Check(GeoPoints GeoPoints, GeoLineType LineType, double SafetyContourMetres, double safetyDistanceMetres, S57Manager manager)
     {
-        (EngineStandIn.As<S57ManagerStandIn>(manager, "manager")).CheckOpen();
-        var points = (EngineStandIn.As<GeoPointsStandIn>(GeoPoints, "route")).Items.Cast<GeoPointStandIn>().ToList();
+        EngineStandIn.As<S57ManagerStandIn>(manager, "manager").CheckOpen();
+        var points = EngineStandIn.As<GeoPointsStandIn>(GeoPoints, "route").Items.Cast<GeoPointStandIn>().ToList();
         if (points.Count < 2)
             throw EngineStandIn.Fail("A route needs two points or more", EngineStandIn.E_INVALIDARG);
         if (SafetyContourMetres < 0 || safetyDistanceMetres < 0)
@@ -214,7 +214,7 @@ public class HTMLGeneratorStandIn : StandIn, HTMLGenerator
     public void S57PropertiesAtPoint(S57Draw S57Draw, PixelPoint pixelPt)
     {
         EngineStandIn.Need(pixelPt, "pixel point");
-        features = new List<string>((EngineStandIn.As<S57DrawStandIn>(S57Draw, "draw")).Features);
+        features = new List<string>(EngineStandIn.As<S57DrawStandIn>(S57Draw, "draw").Features);
     }
 
     public HTMLAction ProcessEvent(string sEvent)
