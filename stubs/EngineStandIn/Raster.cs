@@ -218,25 +218,29 @@ public class RasDrawStandIn : StandIn, RasDraw
         return chart;
     }
 
+    private void Open(RasManagerStandIn opener, RasChart opened, double lat, double lon)
+    {
+        manager = opener;
+        chart = opened;
+        originLat = lat;
+        originLon = lon;
+    }
+
     public void OpenChart(RasManager RasManager, string ChartIdentifier)
     {
-        var opened = EngineStandIn.As<RasManagerStandIn>(RasManager, "manager").Chart(ChartIdentifier);
-        manager = (RasManagerStandIn)RasManager;
-        chart = opened;
-        originLat = (chart.Bounds.Min(b => b[0]) + chart.Bounds.Max(b => b[0])) / 2;
-        originLon = (chart.Bounds.Min(b => b[1]) + chart.Bounds.Max(b => b[1])) / 2;
+        var opener = EngineStandIn.As<RasManagerStandIn>(RasManager, "manager");
+        var opened = opener.Chart(ChartIdentifier);
+        Open(opener, opened, (opened.Bounds.Min(b => b[0]) + opened.Bounds.Max(b => b[0])) / 2, (opened.Bounds.Min(b => b[1]) + opened.Bounds.Max(b => b[1])) / 2);
     }
 
     public void OpenAtPositionOnPanel(RasManager RasManager, RasChartPanelIdentifier chartAndPanel, GeoPoint geoPt)
     {
-        var opened = EngineStandIn.As<RasManagerStandIn>(RasManager, "manager").Chart(chartAndPanel);
+        var opener = EngineStandIn.As<RasManagerStandIn>(RasManager, "manager");
+        var opened = opener.Chart(chartAndPanel);
         var point = EngineStandIn.As<GeoPointStandIn>(geoPt, "position");
         if (!opened.Contains(point.Lat, point.Lon))
             throw EngineStandIn.Fail("The position is outside the panel");
-        manager = (RasManagerStandIn)RasManager;
-        chart = opened;
-        originLat = point.Lat;
-        originLon = point.Lon;
+        Open(opener, opened, point.Lat, point.Lon);
     }
 
     public RasPanelIdentifier PanelAtPoint(PixelPoint ipPixelPt) { return ChartAt(ipPixelPt).Panel().Panel; }
