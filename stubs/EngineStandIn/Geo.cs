@@ -126,6 +126,8 @@ public class PolyAreasStandIn : ListStandIn<PixelPoint>, PolyAreas { }
 internal static class Geodesy
 {
     private const double Radius = 6371008.8, A = 6378137, F = 1 / 298.257223563, E2 = F * (2 - F), K0 = 0.9996;
+    /// <summary>The first term of the meridian arc series: metres of arc per radian of latitude, over A.</summary>
+    private const double Arc1 = 1 - E2 / 4 - 3 * E2 * E2 / 64 - 5 * E2 * E2 * E2 / 256;
     private const string Bands = "CDEFGHJKLMNPQRSTUVWX", Rows = "ABCDEFGHJKLMNPQRSTUV";
 
     private static double Rad(double degrees) { return degrees * Math.PI / 180; }
@@ -168,7 +170,7 @@ internal static class Geodesy
     /// <summary>Distance along the meridian from the equator, on the ellipsoid.</summary>
     private static double MeridianArc(double lat)
     {
-        return A * ((1 - E2 / 4 - 3 * E2 * E2 / 64 - 5 * E2 * E2 * E2 / 256) * lat - (3 * E2 / 8 + 3 * E2 * E2 / 32 + 45 * E2 * E2 * E2 / 1024) * Math.Sin(2 * lat)
+        return A * (Arc1 * lat - (3 * E2 / 8 + 3 * E2 * E2 / 32 + 45 * E2 * E2 * E2 / 1024) * Math.Sin(2 * lat)
             + (15 * E2 * E2 / 256 + 45 * E2 * E2 * E2 / 1024) * Math.Sin(4 * lat) - 35 * E2 * E2 * E2 / 3072 * Math.Sin(6 * lat));
     }
 
@@ -180,7 +182,7 @@ internal static class Geodesy
         var y = band >= 'N' ? northing : northing - 10000000;
         var ep2 = E2 / (1 - E2);
         var e1 = (1 - Math.Sqrt(1 - E2)) / (1 + Math.Sqrt(1 - E2));
-        var mu = y / K0 / (A * (1 - E2 / 4 - 3 * E2 * E2 / 64 - 5 * E2 * E2 * E2 / 256));
+        var mu = y / K0 / (A * Arc1);
         var lat1 = mu + (3 * e1 / 2 - 27 * Math.Pow(e1, 3) / 32) * Math.Sin(2 * mu) + (21 * e1 * e1 / 16 - 55 * Math.Pow(e1, 4) / 32) * Math.Sin(4 * mu)
             + 151 * Math.Pow(e1, 3) / 96 * Math.Sin(6 * mu) + 1097 * Math.Pow(e1, 4) / 512 * Math.Sin(8 * mu);
         double sin = Math.Sin(lat1), cos = Math.Cos(lat1), t = Math.Pow(Math.Tan(lat1), 2), c = ep2 * cos * cos;

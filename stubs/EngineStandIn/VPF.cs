@@ -48,30 +48,18 @@ public class VPFCatalogueObserverStandIn : Observer, IVPFCatalogueObserver
     internal override void Changed() { Sinks<_IVPFCatalogueObserverEvents>().ForEach(s => s.OnChanged()); }
 }
 
-public class VPFDisplaySettingsStandIn : StandIn, VPFDisplaySettings, ICloneable
+/// <summary>Settings that the stand-in keeps no state for: a copy is a new object of the same kind.</summary>
+public abstract class SettingsStandIn<TSelf, TSettings> : StandIn, ICloneable where TSelf : TSettings, new()
 {
-    public VPFDisplaySettings Copy() { return new VPFDisplaySettingsStandIn(); }
+    public TSettings Copy() { return new TSelf(); }
 
     public object Clone() { return Copy(); }
 }
 
-public class WVSDisplaySettingsStandIn : StandIn, WVSDisplaySettings, ICloneable
-{
-    public WVSDisplaySettings Copy() { return new WVSDisplaySettingsStandIn(); }
+public class VPFDisplaySettingsStandIn : SettingsStandIn<VPFDisplaySettingsStandIn, VPFDisplaySettings>, VPFDisplaySettings { }
 
-    public object Clone() { return Copy(); }
-}
+public class WVSDisplaySettingsStandIn : SettingsStandIn<WVSDisplaySettingsStandIn, WVSDisplaySettings>, WVSDisplaySettings { }
 
-public class GridDisplaySettingsStandIn : StandIn, GridDisplaySettings, ICloneable
-{
-    public GridDisplaySettings Copy() { return new GridDisplaySettingsStandIn(); }
+public class GridDisplaySettingsStandIn : SettingsStandIn<GridDisplaySettingsStandIn, GridDisplaySettings>, GridDisplaySettings { }
 
-    public object Clone() { return Copy(); }
-}
-
-public class GridPenStandIn : StandIn, GridPen, ICloneable
-{
-    public GridPen Copy() { return new GridPenStandIn(); }
-
-    public object Clone() { return Copy(); }
-}
+public class GridPenStandIn : SettingsStandIn<GridPenStandIn, GridPen>, GridPen { }
