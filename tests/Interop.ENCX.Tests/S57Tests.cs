@@ -154,7 +154,8 @@ public class S57Tests
         var objectClass = new S57ObjectClassClass();
         Assert.Throws<COMException>(() => objectClass.IsInProduct(S57Product.PD_ENC));
         Assert.Throws<ArgumentException>(() => objectClass.Construct("DEPTHS"));
-        objectClass.Construct("DEPARE");
+        foreach (var acronym in new[] { "ARCSLN", "ASLXIS", "NEWOBJ", "DEPARE" })
+            objectClass.Construct(acronym);
         Assert.True(objectClass.IsInProduct(S57Product.PD_BENC));
         Assert.False(objectClass.IsInProduct(S57Product.PD_WVS));
         Assert.False(new S57AttributeClass().IsInProduct(S57Product.PD_ENC));
