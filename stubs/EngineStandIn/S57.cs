@@ -52,7 +52,7 @@ public class S57ManagerStandIn : Catalogue, S57Manager
         CheckOpen();
         var products = EngineStandIn.As<S57ProductAndUsagesStandIn>(ProductAndUsages, "filter").Items.Cast<S57ProductAndUsageStandIn>().Select(u => u.Product).ToList();
         var found = new S57CellIdentifiersStandIn();
-        found.Items.AddRange(cells.Where(c => products.Contains(c.Product)));
+        found.Items.AddRange(cells.Where(c => products.Contains(c.Product)).Select(c => new S57CellIdentifierStandIn { Product = c.Product, CellName = c.CellName }));
         return found;
     }
 

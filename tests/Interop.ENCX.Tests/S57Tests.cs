@@ -109,6 +109,8 @@ public class S57Tests
         Assert.Equal(2, CellCount(manager, filter));
         filter.RestoreDefault();
         Assert.Equal(3, CellCount(manager, filter));
+        foreach (S57CellIdentifier returned in manager.Cells(filter, new GeoRectClass()))
+            returned.Construct(S57Product.PD_ENC, "GB5X09NE");
         var cell = new S57CellIdentifierClass();
         cell.Construct(S57Product.PD_ENC, "GB5X02SE");
         Assert.NotNull(manager.CellInfo(cell));
