@@ -43,7 +43,7 @@ public abstract class EventSource : StandIn, IConnectionPointContainer, IConnect
     public void EnumConnections(out IEnumConnections ppEnum) { throw EngineStandIn.Fail("Not supported by the stand-in"); }
 }
 
-/// <summary>An engine object whose changes its registered observers are told of, through DoIdle.</summary>
+/// <summary>An engine object whose changes its registered observers are told of, through DoIdle, while they stay registered.</summary>
 public abstract class Observed : StandIn
 {
     internal readonly List<Observer> Observers = new List<Observer>();
@@ -51,7 +51,7 @@ public abstract class Observed : StandIn
     protected void Changed()
     {
         foreach (var observer in Observers)
-            EngineStandIn.Notifications.Enqueue(observer.Changed);
+            EngineStandIn.Notifications.Enqueue(() => { if (Observers.Contains(observer)) observer.Changed(); });
     }
 }
 

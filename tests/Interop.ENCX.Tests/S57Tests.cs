@@ -192,6 +192,14 @@ public class S57Tests
             heard => new _IS57CatalogueObserverEvents_EventProvider(observer).OnChanged += () => heard(),
             library => { observer.Register(manager); manager.OpenSenc(library, SencFolder()); },
             library => { observer.Unregister(); manager.CloseSenc(); });
+        var engine = new LibraryClass();
+        var heardAfterUnregister = 0;
+        new _IS57CatalogueObserverEvents_EventProvider(observer).OnChanged += () => heardAfterUnregister++;
+        observer.Register(manager);
+        manager.OpenSenc(engine, SencFolder());
+        observer.Unregister();
+        engine.DoIdle();
+        Assert.Equal(0, heardAfterUnregister);
     }
 
     [Fact]
