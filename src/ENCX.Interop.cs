@@ -16,7 +16,7 @@ namespace ENCX
         /// collection. The custom marshaler wraps the native IEnumVARIANT as a .NET IEnumerator,
         /// and the "new" keyword hides IEnumerable.GetEnumerator so the interop path is used.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short)1), DispId(-4)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
@@ -24,7 +24,7 @@ namespace ENCX
     [ComImport, Guid("CB25F628-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IRasNoticesToMariners : System.Collections.IEnumerable
     {
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short)1), DispId(-4)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
@@ -32,7 +32,7 @@ namespace ENCX
     [ComImport, Guid("CB25F62C-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IRasChartPanelIdentifiers : System.Collections.IEnumerable
     {
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc((short)1)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
@@ -40,7 +40,7 @@ namespace ENCX
     [ComImport, Guid("CB25F624-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IRasCharts : System.Collections.IEnumerable
     {
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short)1), DispId(-4)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
@@ -48,7 +48,7 @@ namespace ENCX
     [ComImport, Guid("CB25F62A-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IRasPanelIdentifiers : System.Collections.IEnumerable
     {
-        [DispId(-4), TypeLibFunc((short)1), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
@@ -56,7 +56,7 @@ namespace ENCX
     [ComImport, Guid("CB25F632-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IRasPanelNotes : System.Collections.IEnumerable
     {
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short)1), DispId(-4)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
@@ -64,7 +64,7 @@ namespace ENCX
     [ComImport, Guid("CB25F61E-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IPixelPoints : System.Collections.IEnumerable
     {
-        [TypeLibFunc((short)1), DispId(-4), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(-4), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
@@ -72,7 +72,7 @@ namespace ENCX
     [ComImport, Guid("CB25F61F-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IPolyLines : System.Collections.IEnumerable
     {
-        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short)1)]
+        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
@@ -82,10 +82,10 @@ namespace ENCX
     {
         /// <summary>
         /// Returns a raw native pointer as an unsigned 32-bit value, so it only holds a full
-        /// address in a 32-bit process. TypeLibFunc 0x41 marks the member restricted and hidden, so
+        /// address in a 32-bit process. Its TypeLibFunc flags mark the member restricted and hidden, so
         /// it is meant for native-side use rather than ordinary callers.
         /// </summary>
-        [TypeLibFunc((short)0x41), MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
@@ -105,7 +105,7 @@ namespace ENCX
         /// </summary>
         [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
         bool DoIdle();
-        [DispId(11), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short)0x41)]
+        [DispId(11), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
@@ -113,7 +113,7 @@ namespace ENCX
     [ComImport, Guid("CB25F61C-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IPixelSize
     {
-        [DispId(3), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short)0x41)]
+        [DispId(3), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
@@ -121,7 +121,7 @@ namespace ENCX
     [ComImport, Guid("CB25F61D-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IPixelRect
     {
-        [DispId(5), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short)0x41)]
+        [DispId(5), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
@@ -153,7 +153,7 @@ namespace ENCX
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
         void Construct([In, MarshalAs(UnmanagedType.BStr)] string chartNumber, [In, MarshalAs(UnmanagedType.Interface)] ENCX.RasPanelIdentifier panelid);
-        [DispId(4), TypeLibFunc((short)0x41), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(4), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
@@ -250,7 +250,7 @@ namespace ENCX
         bool IsValidRasFolder([In, MarshalAs(UnmanagedType.BStr)] string sPath);
         [DispId(0x10), MethodImpl(MethodImplOptions.InternalCall)]
         void CreateRasFolder([In, MarshalAs(UnmanagedType.BStr)] string sPath);
-        [TypeLibFunc((short)0x41), MethodImpl(MethodImplOptions.InternalCall), DispId(0x11)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(0x11)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
@@ -258,7 +258,7 @@ namespace ENCX
     [ComImport, Guid("CB25F636-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IS57AttributeValues : System.Collections.IEnumerable
     {
-        [DispId(-4), TypeLibFunc((short)1), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
@@ -310,7 +310,7 @@ namespace ENCX
     [ComImport, TypeLibType(4304), Guid("CB25F629-7CB6-11E1-8889-0024E84637BE")]
     public interface IRasPanelIdentifier
     {
-        [TypeLibFunc((short)0x41), DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
@@ -336,7 +336,7 @@ namespace ENCX
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string Check([In, MarshalAs(UnmanagedType.Interface)] ENCX.GeoPoints GeoPoints, [In] ENCX.GeoLineType LineType, [In] double SafetyContourMetres, [In] double safetyDistanceMetres, [In, MarshalAs(UnmanagedType.Interface)] ENCX.S57Manager manager);
-        [TypeLibFunc((short)0x41), DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }

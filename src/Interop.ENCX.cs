@@ -10,7 +10,7 @@ namespace ENCX
     /// therefore be called both through its vtable and by DispId, and the DispIds must stay aligned
     /// with the type library.
     /// </summary>
-    [ComImport, Guid("CB25F615-7CB6-11E1-8889-0024E84637BE"), TypeLibType((short) 4304)]
+    [ComImport, Guid("CB25F615-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IGeoPoint
     {
         /// <summary>
@@ -20,11 +20,11 @@ namespace ENCX
         [DispId(5)]
         void ParseLatLon([In, MarshalAs(UnmanagedType.BStr)] string newVal);
         /// <summary>
-        /// TypeLibFunc 0x41 marks this member as restricted and hidden, so scripting clients do not
+        /// Its TypeLibFunc flags mark this member as restricted and hidden, so scripting clients do not
         /// see it. The value is a native pointer typed ULONG_PTR, returned here as a 32-bit uint,
         /// so it only carries the whole address in a 32-bit process.
         /// </summary>
-        [DispId(6), TypeLibFunc((short) 0x41)]
+        [DispId(6), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
         [DispId(7)]
@@ -36,7 +36,7 @@ namespace ENCX
         void ParseMGRS([In, MarshalAs(UnmanagedType.BStr)] string newVal);
     }
 
-    [ComImport, Guid("CB25F616-7CB6-11E1-8889-0024E84637BE"), TypeLibType((short) 4304)]
+    [ComImport, Guid("CB25F616-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IGeoPoints : IEnumerable
     {
         /// <summary>
@@ -45,7 +45,7 @@ namespace ENCX
         /// The "new" keyword hides IEnumerable.GetEnumerator so that this dispatch slot is the one
         /// called.
         /// </summary>
-        [DispId(-4), TypeLibFunc((short) 1)]
+        [DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
         [DispId(2)]
@@ -67,20 +67,20 @@ namespace ENCX
         [DispId(6)]
         [return: MarshalAs(UnmanagedType.Interface)]
         GeoPoints Copy();
-        [DispId(7), TypeLibFunc((short) 0x41)]
+        [DispId(7), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
     
-    [ComImport, Guid("CB25F622-7CB6-11E1-8889-0024E84637BE"), TypeLibType((short) 4304)]
+    [ComImport, Guid("CB25F622-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IGeoPixCollection : IEnumerable
     {
-        [DispId(-4), TypeLibFunc((short) 1)]
+        [DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
     }
 
-    [ComImport, TypeLibType((short) 4304), Guid("CB25F612-7CB6-11E1-8889-0024E84637BE")]
+    [ComImport, TypeLibType(4304), Guid("CB25F612-7CB6-11E1-8889-0024E84637BE")]
     public interface IDongleObserver
     {
         [DispId(1)]
@@ -89,23 +89,23 @@ namespace ENCX
         void Unregister();
     }
 
-    [ComImport, Guid("CB25F614-7CB6-11E1-8889-0024E84637BE"), TypeLibType((short) 4304)]
+    [ComImport, Guid("CB25F614-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IDisplayPalette
     {
-        [DispId(4), TypeLibFunc((short) 0x41)]
+        [DispId(4), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
 
-    [ComImport, TypeLibType((short) 4304), Guid("CB25F617-7CB6-11E1-8889-0024E84637BE")]
+    [ComImport, TypeLibType(4304), Guid("CB25F617-7CB6-11E1-8889-0024E84637BE")]
     public interface IGeoArea
     {
-        [DispId(6), TypeLibFunc((short) 0x41)]
+        [DispId(6), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
 
-    [ComImport, TypeLibType((short) 4304), Guid("CB25F61A-7CB6-11E1-8889-0024E84637BE")]
+    [ComImport, TypeLibType(4304), Guid("CB25F61A-7CB6-11E1-8889-0024E84637BE")]
     public interface IGeoLine
     {
         [DispId(4)]
@@ -118,12 +118,12 @@ namespace ENCX
         /// </summary>
         [DispId(7)]
         void CreateFromBearingAndLength([In] GeoLineType LineType, [In, MarshalAs(UnmanagedType.Interface)] GeoPoint start, [In] double bearing, [In] double lengthInMeters);
-        [TypeLibFunc((short) 0x41), DispId(10)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), DispId(10)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
 
-    [ComImport, Guid("CB25F621-7CB6-11E1-8889-0024E84637BE"), TypeLibType((short) 4304)]
+    [ComImport, Guid("CB25F621-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IGeoPix
     {
         [DispId(1)]
@@ -154,42 +154,42 @@ namespace ENCX
         [DispId(12)]
         [return: ComAliasName("stdole.OLE_HANDLE")]
         int ClipRegionLogicalPoints([In, MarshalAs(UnmanagedType.Interface)] PixelRect rect);
-        [TypeLibFunc((short) 0x41), DispId(14)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), DispId(14)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
 
-    [ComImport, Guid("CB25F619-7CB6-11E1-8889-0024E84637BE"), TypeLibType((short) 4304)]
+    [ComImport, Guid("CB25F619-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IGeoRect
     {
-        [TypeLibFunc((short) 0x41), DispId(6)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), DispId(6)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
 
-    [ComImport, TypeLibType((short) 4304), Guid("CB25F686-7CB6-11E1-8889-0024E84637BE")]
+    [ComImport, TypeLibType(4304), Guid("CB25F686-7CB6-11E1-8889-0024E84637BE")]
     public interface IGridDisplaySettings
     {
         [DispId(7)]
         [return: MarshalAs(UnmanagedType.Interface)]
         GridDisplaySettings Copy();
-        [TypeLibFunc((short) 0x41), DispId(8)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), DispId(8)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
 
-    [ComImport, Guid("CB25F688-7CB6-11E1-8889-0024E84637BE"), TypeLibType((short) 4304)]
+    [ComImport, Guid("CB25F688-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IGridPen
     {
         [DispId(5)]
         [return: MarshalAs(UnmanagedType.Interface)]
         GridPen Copy();
-        [TypeLibFunc((short) 0x41), DispId(6)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), DispId(6)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         uint Address();
     }
 
-    [ComImport, TypeLibType((short) 4304), Guid("CB25F67F-7CB6-11E1-8889-0024E84637BE")]
+    [ComImport, TypeLibType(4304), Guid("CB25F67F-7CB6-11E1-8889-0024E84637BE")]
     public interface IHTMLGenerator
     {
         /// <summary>
@@ -214,14 +214,14 @@ namespace ENCX
     /// The order of members and their DispIds must match IGeoPoints, because vtable calls are bound
     /// by position.
     /// </summary>
-    [ComImport, TypeLibType((short) 2), Guid("CB25F5F8-7CB6-11E1-8889-0024E84637BE"), ClassInterface(ClassInterfaceType.None)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("CB25F5F8-7CB6-11E1-8889-0024E84637BE"), ClassInterface(ClassInterfaceType.None)]
     public class GeoPointsClass : IGeoPoints, GeoPoints, ICloneable, IEnumerable
     {
         /// <summary>
         /// This must carry the same DispId -4 and marshaler as the interface, or enumeration
         /// through the class would not bind to the native enumerator.
         /// </summary>
-        [TypeLibFunc((short) 1), MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern IEnumerator GetEnumerator();
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
@@ -235,7 +235,7 @@ namespace ENCX
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern GeoPoints Copy();
-        [TypeLibFunc((short) 0x41), DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         public virtual extern uint Address();
         /// <summary>
@@ -248,10 +248,10 @@ namespace ENCX
         public virtual extern object Clone();
     }
 
-    [ComImport, TypeLibType((short) 2), Guid("CB25F5FA-7CB6-11E1-8889-0024E84637BE"), ClassInterface(ClassInterfaceType.None)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("CB25F5FA-7CB6-11E1-8889-0024E84637BE"), ClassInterface(ClassInterfaceType.None)]
     public class GeoRectClass : IGeoRect, GeoRect
     {
-        [DispId(6), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x41)]
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         public virtual extern uint Address();
     }
@@ -262,7 +262,7 @@ namespace ENCX
         [DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern GridDisplaySettings Copy();
-        [DispId(8), TypeLibFunc((short) 0x41), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(8), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         public virtual extern uint Address();
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -270,12 +270,12 @@ namespace ENCX
         public virtual extern object Clone();
     }
 
-    [ComImport, Guid("CB25F5F7-7CB6-11E1-8889-0024E84637BE"), TypeLibType((short) 2), ClassInterface(ClassInterfaceType.None)]
+    [ComImport, Guid("CB25F5F7-7CB6-11E1-8889-0024E84637BE"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class GeoPointClass : IGeoPoint, GeoPoint, ICloneable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
         public virtual extern void ParseLatLon([In, MarshalAs(UnmanagedType.BStr)] string newVal);
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x41), DispId(6)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), DispId(6)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         public virtual extern uint Address();
         [DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
@@ -309,7 +309,7 @@ namespace ENCX
         [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern GridPen Copy();
-        [TypeLibFunc((short) 0x41), DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
         [return: ComAliasName("ENCX.ULONG_PTR")]
         public virtual extern uint Address();
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -317,7 +317,7 @@ namespace ENCX
         public virtual extern object Clone();
     }
 
-    [ComImport, Guid("CB25F680-7CB6-11E1-8889-0024E84637BE"), TypeLibType((short) 2), ClassInterface(ClassInterfaceType.None)]
+    [ComImport, Guid("CB25F680-7CB6-11E1-8889-0024E84637BE"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class HTMLGeneratorClass : IHTMLGenerator, HTMLGenerator
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
