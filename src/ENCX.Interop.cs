@@ -6,7 +6,7 @@ namespace ENCX
     /// <summary>
     /// Must match the native type library's interface GUID exactly; COM casts succeed or fail on
     /// this identifier, so changing it breaks every cast to this interface. TypeLibType 4304 marks
-    /// it dispatchable and OLE-automation compatible, which is why each member carries a DispId.
+    /// it hidden, dual, dispatchable and nonextensible, which is why each member carries a DispId.
     /// </summary>
     [ComImport, Guid("CB25F620-7CB6-11E1-8889-0024E84637BE"), TypeLibType(4304)]
     public interface IPolyAreas : System.Collections.IEnumerable

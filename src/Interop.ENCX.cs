@@ -6,7 +6,7 @@ namespace ENCX
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// TypeLibType 4304 combines the dual, dispatchable and nonextensible flags. The interface can
+    /// TypeLibType 4304 combines the hidden, dual, dispatchable and nonextensible flags. The interface can
     /// therefore be called both through its vtable and by DispId, and the DispIds must stay aligned
     /// with the type library.
     /// </summary>
