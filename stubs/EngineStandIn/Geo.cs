@@ -1,4 +1,4 @@
-// Stand-in of the native engine's positions, lines and pixel objects (job 13), with the geodesy
+// Stand-in of the native engine's positions, lines and pixel objects, with the geodesy
 // that the route check, the lines and the raster views use: a sphere for distances and bearings,
 // the WGS84 ellipsoid for UTM and MGRS grid references.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in of the native engine's library object (job 1). Its licence check refuses every key.
+// Stand-in of the native engine's library object. Its licence check refuses every key.
 using ENCX;
 
 public class LibraryStandIn : StandIn, ILibrary, ENCX.Library

@@ -1,4 +1,4 @@
-// Stand-in of the native engine's raster side (jobs 10 to 12): the charts are the *.kap files of a
+// Stand-in of the native engine's raster side: the charts are the *.kap files of a
 // real folder, read from their header lines (KNP/SC= scale, PLY/ bounds, NTM/ notes); there is
 // no image decoder, and the renderer and the PIN dialog are plain stand-ins.
 using System;

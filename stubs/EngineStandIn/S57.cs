@@ -1,4 +1,4 @@
-// Stand-in of the native engine's S-57 side (jobs 2 to 9): the SENC catalogue is a real folder of
+// Stand-in of the native engine's S-57 side: the SENC catalogue is a real folder of
 // *.000 cell files; there is no chart database, renderer or feature store behind it.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in of the native engine's VPF side and display settings (jobs 14, 15 and 17): a VPF folder
+// Stand-in of the native engine's VPF side and display settings: a VPF folder
 // is a real folder holding a dht file; no VPF table is read.
 using System;
 using System.Collections.Generic;
