@@ -205,7 +205,7 @@ namespace ENCX
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string ToString();
+        public new virtual extern string ToString();
     }
 
     [Guid("CB25F663-7CB6-11E1-8889-0024E84637BE"), ClassInterface(ClassInterfaceType.None), ComImport]
